@@ -22,6 +22,7 @@ public class jump : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        score = 0;
         a = GetComponent<AudioSource>();
         sh = shobj.GetComponent<AudioSource>();
     }

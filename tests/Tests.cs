@@ -41,23 +41,21 @@ public class Jobs
     [Fact]
     public void CoinIsCollected()
     {
-        Play("2.1");
-        int score = jump.score + 1;
-        Play("coin");
-        Assert.Equal((0, "Score : " + score), (Count("collect"), Get<jump>().scoretext.text));
+        Play("2.1", "coin");
+        Assert.Equal((0, "Score : 1"), (Count("collect"), Get<jump>().scoretext.text));
         Assert.True(Get<jump>().GetComponent<AudioSource>().isPlaying);
     }
 
     [Fact]
     public void TreeEndsTheGameAndTheButtonStartsAgain()
     {
-        Play("2.1");
+        Play("2.1", "coin");
         var music = Get<jump>().shobj.GetComponent<AudioSource>();
         Play("tree", "frame");
         Assert.False(music.isPlaying);
-        Assert.Equal("SCORE : " + jump.score, Get<gotext>().scoreboard.text);
-        Play("click");
-        Assert.Equal(1, Count("Player"));
+        Assert.Equal("SCORE : 1", Get<gotext>().scoreboard.text);
+        Play("click", "2.1", "coin");
+        Assert.Equal("Score : 1", Get<jump>().scoretext.text);
     }
 
     [Fact]
