@@ -1,4 +1,3 @@
-// The start: does the engine's part.
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
