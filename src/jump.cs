@@ -15,7 +15,7 @@ public class jump : MonoBehaviour
     /// and gravity.
     /// </summary>
     private Vector2 jumper = new Vector2(0f, 300f);
-    private AudioSource a;
+    private AudioSource coinSound;
     private AudioSource sh;
     public GameObject shobj;
 
@@ -23,7 +23,7 @@ public class jump : MonoBehaviour
     void Start()
     {
         score = 0;
-        a = GetComponent<AudioSource>();
+        coinSound = GetComponent<AudioSource>();
         sh = shobj.GetComponent<AudioSource>();
     }
 
@@ -36,7 +36,7 @@ public class jump : MonoBehaviour
             // Pre-increment, so the label shows the new score while the print above shows the old
             // one.
             scoretext.text = "Score : " + ++score;//string concat
-            a.Play();
+            coinSound.Play();
         }
         else if (obj.gameObject.CompareTag("enemy"))
         {
