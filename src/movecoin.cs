@@ -8,8 +8,8 @@ public class movecoin : MonoBehaviour
     void Start()
     {
         // Integer overload: the max is exclusive, so heights are whole numbers from -3 to 3.
-        float a = Random.Range(-3, 4);
-        transform.position = new Vector3(transform.position.x, a, transform.position.z);
+        float y = Random.Range(-3, 4);
+        transform.position = new Vector3(transform.position.x, y, transform.position.z);
     }
 
     // Update is called once per frame

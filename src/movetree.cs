@@ -8,8 +8,8 @@ public class movetree : MonoBehaviour
     void Start()
     {
         // Uniform x and y scale between 30% and 100%, with z kept.
-        float a = Random.Range(0.3f, 1f);
-        transform.localScale = new Vector3(a, a, transform.localScale.z);
+        float scale = Random.Range(0.3f, 1f);
+        transform.localScale = new Vector3(scale, scale, transform.localScale.z);
     }
 
     // Update is called once per frame

@@ -15,7 +15,7 @@ public class scolling : MonoBehaviour
     {
         // The offset grows without bound; at speed 0.2 it advances one full texture width every 5
         // seconds.
-        Vector2 vct = new Vector2(Time.time * speed, 0);//background scrolling
-        GetComponent<Renderer>().material.mainTextureOffset = vct;
+        Vector2 offset = new Vector2(Time.time * speed, 0);//background scrolling
+        GetComponent<Renderer>().material.mainTextureOffset = offset;
     }
 }
